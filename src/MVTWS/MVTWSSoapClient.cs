@@ -109,23 +109,39 @@ namespace MeiNvTu.MVTWS
         private EndOperationDelegate onEndCloseDelegate;
         private SendOrPostCallback onCloseCompletedDelegate;
 
-        public MVTWSSoapClient()
+        public MVTWSSoapClient() :
+            base(ReadClientConfig(null, null))
         {
         }
 
         public MVTWSSoapClient(string endpointConfigurationName) :
-            base(endpointConfigurationName)
+            base(ReadClientConfig(endpointConfigurationName, null))
         {
         }
 
         public MVTWSSoapClient(string endpointConfigurationName, string remoteAddress) :
-            base(endpointConfigurationName, remoteAddress)
+            base(ReadClientConfig(endpointConfigurationName, remoteAddress))
         {
         }
 
         public MVTWSSoapClient(string endpointConfigurationName, EndpointAddress remoteAddress) :
-            base(endpointConfigurationName, remoteAddress)
+            base(ReadClientConfig(endpointConfigurationName, remoteAddress.Uri.ToString()))
         {
+        }
+
+        /// <summary>
+        /// Reads the endpoint (the named one, or the first) and its basicHttpBinding from
+        /// ServiceReferences.ClientConfig beside the application, as the phone did.
+        /// </summary>
+        private static System.ServiceModel.Description.ServiceEndpoint ReadClientConfig(string endpointConfigurationName, string remoteAddress)
+        {
+            System.Xml.Linq.XElement model = System.Xml.Linq.XDocument.Load(System.IO.Path.Combine(AppContext.BaseDirectory, "ServiceReferences.ClientConfig")).Root.Element("system.serviceModel");
+            System.Xml.Linq.XElement endpoint = System.Linq.Enumerable.First(model.Element("client").Elements("endpoint"), ep => endpointConfigurationName == null || (string)ep.Attribute("name") == endpointConfigurationName);
+            System.Xml.Linq.XElement config = System.Linq.Enumerable.First(model.Element("bindings").Element("basicHttpBinding").Elements("binding"), b => (string)b.Attribute("name") == (string)endpoint.Attribute("bindingConfiguration"));
+            BasicHttpBinding binding = new BasicHttpBinding(BasicHttpSecurityMode.None);
+            binding.MaxBufferSize = (int?)config.Attribute("maxBufferSize") ?? binding.MaxBufferSize;
+            binding.MaxReceivedMessageSize = (long?)config.Attribute("maxReceivedMessageSize") ?? binding.MaxReceivedMessageSize;
+            return new System.ServiceModel.Description.ServiceEndpoint(System.ServiceModel.Description.ContractDescription.GetContract(typeof(MVTWSSoap)), binding, new EndpointAddress(remoteAddress ?? (string)endpoint.Attribute("address")));
         }
 
         public MVTWSSoapClient(System.ServiceModel.Channels.Binding binding, EndpointAddress remoteAddress) :
