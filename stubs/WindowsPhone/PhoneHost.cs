@@ -122,7 +122,7 @@ namespace WindowsPhone
         {
             Command(() =>
             {
-                FrameworkElement e = Reachable(name, n);
+                FrameworkElement e = Innermost(Reachable(name, n));
                 return () =>
                 {
                     e.RaiseRoutedEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs());
@@ -135,7 +135,7 @@ namespace WindowsPhone
         {
             Command(() =>
             {
-                FrameworkElement e = Reachable(name, n);
+                FrameworkElement e = Innermost(Reachable(name, n));
                 return () => e.RaiseRoutedEvent(UIElement.DoubleTapEvent, new System.Windows.Input.GestureEventArgs { Position = CentreOf(e) });
             });
         }
@@ -602,6 +602,13 @@ namespace WindowsPhone
                 }
             }
             return element;
+        }
+
+        // The finger lands on the topmost element inside the one named, and the input bubbles up.
+        private static FrameworkElement Innermost(FrameworkElement element)
+        {
+            FrameworkElement top = element.LogicalChildren.OfType<FrameworkElement>().LastOrDefault(c => c.Visibility == Visibility.Visible && c.IsHitTestVisible);
+            return top == null || element is Pivot ? element : Innermost(top);
         }
 
         private static FrameworkElement ListenerOwner(FrameworkElement element)
