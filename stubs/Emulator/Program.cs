@@ -65,7 +65,7 @@ namespace Emulator
         {
             string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             string name = words.Length > 1 ? words[1] : null;
-            int n = words.Length > 2 ? int.Parse(words[2], CultureInfo.InvariantCulture) : 1;
+            int n = words.Length > 2 && words[0] != "type" ? (int)Number(words[2]) : 1;
             switch (words.Length > 1 || words[0] == "show" || words[0] == "back" || words[0] == "home" || words[0] == "resume" ? words[0] : string.Empty)
             {
                 case "show":

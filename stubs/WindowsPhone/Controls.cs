@@ -209,11 +209,21 @@ namespace System.Windows.Controls
 
     public class TextBlock : FrameworkElement
     {
+        public TextBlock()
+        {
+            Text = string.Empty;
+        }
+
         public string Text { get; set; }
     }
 
     public class TextBox : Control
     {
+        public TextBox()
+        {
+            Text = string.Empty;
+        }
+
         public string Text { get; set; }
     }
 

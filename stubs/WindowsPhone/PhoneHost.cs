@@ -576,7 +576,8 @@ namespace WindowsPhone
         // The nth element of that name on the current page, which a finger can reach.
         private FrameworkElement Reachable(string name, int n)
         {
-            List<FrameworkElement> found = CurrentPage().Descendants().Where(e => e.Name == name).ToList();
+            // An element without a name goes by its type's name, as the screen shows it.
+            List<FrameworkElement> found = CurrentPage().Descendants().Where(e => (string.IsNullOrEmpty(e.Name) ? e.GetType().Name : e.Name) == name).ToList();
             if (found.Count == 0)
             {
                 throw new PhoneHostException("Nothing is named " + name + " on this page.");
