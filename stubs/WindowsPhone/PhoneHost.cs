@@ -107,7 +107,7 @@ namespace WindowsPhone
                     return;
                 }
                 app.RaiseStartup();
-                foreach (PhoneApplicationService service in app.ApplicationLifetimeObjects.OfType<PhoneApplicationService>())
+                foreach (PhoneApplicationService service in Services)
                 {
                     service.RaiseLaunching();
                 }
@@ -255,7 +255,7 @@ namespace WindowsPhone
                 return () =>
                 {
                     page.NavigatedFrom(new NavigationEventArgs(null, new Uri("app://external/"), NavigationMode.New));
-                    foreach (PhoneApplicationService service in app.ApplicationLifetimeObjects.OfType<PhoneApplicationService>())
+                    foreach (PhoneApplicationService service in Services)
                     {
                         service.RaiseDeactivated();
                     }
@@ -271,7 +271,7 @@ namespace WindowsPhone
                 PhoneApplicationPage page = CurrentPage();
                 return () =>
                 {
-                    foreach (PhoneApplicationService service in app.ApplicationLifetimeObjects.OfType<PhoneApplicationService>())
+                    foreach (PhoneApplicationService service in Services)
                     {
                         service.RaiseActivated();
                     }
@@ -513,7 +513,7 @@ namespace WindowsPhone
             {
                 if (closing)
                 {
-                    foreach (PhoneApplicationService service in app.ApplicationLifetimeObjects.OfType<PhoneApplicationService>())
+                    foreach (PhoneApplicationService service in Services)
                     {
                         service.RaiseClosing();
                     }
@@ -556,6 +556,12 @@ namespace WindowsPhone
                 throw new PhoneHostException(error);
             }
             RunUntilIdle();
+        }
+
+        // The application service declared in App.xaml, which raises the lifetime events.
+        private IEnumerable<PhoneApplicationService> Services
+        {
+            get { return app.ApplicationLifetimeObjects.OfType<PhoneApplicationService>(); }
         }
 
         private PhoneApplicationPage CurrentPageOrNull()
