@@ -7,7 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Threading;
+using System.Threading.Tasks;
 using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -28,7 +28,6 @@ namespace MVTWS
         private readonly object gate = new object();
         private readonly Dictionary<string, XmlSerializer> serializers = new Dictionary<string, XmlSerializer>();
         private HttpListener listener;
-        private Thread thread;
 
         public MVTWSServer(string baseAddress)
         {
@@ -51,10 +50,7 @@ namespace MVTWS
             listener = new HttpListener();
             listener.Prefixes.Add(BaseAddress);
             listener.Start();
-            HttpListener current = listener;
-            thread = new Thread(() => Serve(current));
-            thread.IsBackground = true;
-            thread.Start();
+            Accept(listener);
         }
 
         public void Dispose()
@@ -64,28 +60,19 @@ namespace MVTWS
                 listener.Close();
                 listener = null;
             }
-            if (thread != null)
-            {
-                thread.Join();
-                thread = null;
-            }
         }
 
-        private void Serve(HttpListener current)
+        // Takes the next request while the listener is open; each is handled on the thread pool.
+        private void Accept(HttpListener current)
         {
-            while (current.IsListening)
+            current.GetContextAsync().ContinueWith(t =>
             {
-                HttpListenerContext context;
-                try
+                if (t.Status == TaskStatus.RanToCompletion)
                 {
-                    context = current.GetContext();
+                    Accept(current);
+                    Handle(t.Result);
                 }
-                catch (Exception)
-                {
-                    continue;
-                }
-                ThreadPool.QueueUserWorkItem(Handle, context, false);
-            }
+            }, TaskScheduler.Default);
         }
 
         private void Handle(HttpListenerContext context)

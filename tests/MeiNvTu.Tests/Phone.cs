@@ -5,6 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.IsolatedStorage;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using mvtws::MVTWS;
 using WindowsPhone;
 using Xunit;
@@ -41,11 +43,35 @@ namespace MeiNvTu.Tests
             get { return Host.Screen(); }
         }
 
+        public string Log
+        {
+            get { return ServiceLog.ToString(); }
+        }
+
         // Closes the app as the phone does and starts it again, as the user would.
         public void Restart()
         {
             Host.Dispose();
             Start();
+        }
+
+        // The second newest album, No.28 (pictures 281 600x900, 282 900x600, 283 600x900), in the viewer.
+        public void OpenViewer()
+        {
+            Host.Tap("NewestTile");
+            Host.Tap("ItemGrid", 2);
+            Host.Click("ViewButton");
+        }
+
+        // A static field of the running app's own copy of a class, e.g. ("MainPage", "ISData").
+        public object App(string type, string field)
+        {
+            return Host.AppAssembly.GetType("MeiNvTu." + type).GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
+        public static int Count(string text, string pattern)
+        {
+            return Regex.Matches(text, pattern).Count;
         }
 
         public void Dispose()
