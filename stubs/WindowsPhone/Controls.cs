@@ -110,42 +110,9 @@ namespace System.Windows.Controls
             element.SetValue(LeftProperty, length);
         }
 
-        public static double GetLeft(UIElement element)
-        {
-            return (double)element.GetValue(LeftProperty);
-        }
-
         public static void SetTop(UIElement element, double length)
         {
             element.SetValue(TopProperty, length);
-        }
-
-        public static double GetTop(UIElement element)
-        {
-            return (double)element.GetValue(TopProperty);
-        }
-    }
-
-    public class Border : FrameworkElement
-    {
-        private UIElement child;
-
-        public Brush Background { get; set; }
-
-        public UIElement Child
-        {
-            get { return child; }
-            set
-            {
-                DetachChild(child);
-                child = value;
-                AttachChild(value);
-            }
-        }
-
-        internal override IEnumerable<UIElement> LogicalChildren
-        {
-            get { return child != null ? new[] { child } : Enumerable.Empty<UIElement>(); }
         }
     }
 
@@ -234,7 +201,6 @@ namespace System.Windows.Controls
 
     public class ProgressBar : RangeBase
     {
-        public bool IsIndeterminate { get; set; }
     }
 
     public class Button : ButtonBase

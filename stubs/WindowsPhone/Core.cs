@@ -175,15 +175,6 @@ namespace System.Windows
                 DependencyPropertyChanged(dp);
             }
         }
-
-        public void ClearValue(DependencyProperty dp)
-        {
-            if (values.ContainsKey(dp))
-            {
-                SetValue(dp, dp.DefaultValue);
-                values.Remove(dp);
-            }
-        }
     }
 
     public sealed class RoutedEvent
@@ -320,7 +311,6 @@ namespace System.Windows
         public double Width { get; set; }
         public double Height { get; set; }
         public Thickness Margin { get; set; }
-        public object Tag { get; set; }
 
         public double ActualWidth
         {
@@ -338,11 +328,6 @@ namespace System.Windows
                 FrameworkElement parent = VisualParent as FrameworkElement;
                 return !double.IsNaN(Height) ? Height : parent != null ? parent.ActualHeight : 800;
             }
-        }
-
-        public DependencyObject Parent
-        {
-            get { return VisualParent; }
         }
 
         public ResourceDictionary Resources

@@ -31,11 +31,7 @@ namespace System.Windows.Media
     public static class Colors
     {
         public static Color Black { get { return Color.FromArgb(255, 0, 0, 0); } }
-        public static Color White { get { return Color.FromArgb(255, 255, 255, 255); } }
         public static Color Red { get { return Color.FromArgb(255, 255, 0, 0); } }
-        public static Color Green { get { return Color.FromArgb(255, 0, 128, 0); } }
-        public static Color Blue { get { return Color.FromArgb(255, 0, 0, 255); } }
-        public static Color Gray { get { return Color.FromArgb(255, 128, 128, 128); } }
         public static Color Transparent { get { return Color.FromArgb(0, 255, 255, 255); } }
     }
 
@@ -247,16 +243,12 @@ namespace System.Windows.Media.Animation
             get { return children; }
         }
 
-        internal bool IsRunning { get; private set; }
-
         public void Begin()
         {
-            IsRunning = true;
         }
 
         public void Stop()
         {
-            IsRunning = false;
         }
     }
 }
@@ -296,17 +288,8 @@ namespace System.Windows.Input
         }
     }
 
-    public enum Key
-    {
-        None,
-        Back,
-        Enter
-    }
-
     public class KeyEventArgs : RoutedEventArgs
     {
-        public Key Key { get; internal set; }
-        public bool Handled { get; set; }
     }
 }
 
@@ -368,11 +351,6 @@ namespace System.Windows.Navigation
         internal NavigationService(Microsoft.Phone.Controls.PhoneApplicationFrame frame)
         {
             this.frame = frame;
-        }
-
-        public bool CanGoBack
-        {
-            get { return frame.CanGoBack; }
         }
 
         public bool Navigate(Uri source)

@@ -180,7 +180,6 @@ namespace Microsoft.Phone.Controls
     public class HubTile : ContentControl
     {
         public string Title { get; set; }
-        public string Message { get; set; }
         public ImageSource Source { get; set; }
         public string GroupTag { get; set; }
         public bool IsFrozen { get; set; }
@@ -188,24 +187,14 @@ namespace Microsoft.Phone.Controls
 
     public static class HubTileService
     {
-        public static void FreezeGroup(string group)
-        {
-            SetFrozen(group, true);
-        }
-
         public static void UnfreezeGroup(string group)
-        {
-            SetFrozen(group, false);
-        }
-
-        private static void SetFrozen(string group, bool frozen)
         {
             FrameworkElement root = Application.Current == null ? null : Application.Current.RootVisual as FrameworkElement;
             if (root != null)
             {
                 foreach (HubTile tile in root.Descendants().OfType<HubTile>().Where(t => t.GroupTag == group))
                 {
-                    tile.IsFrozen = frozen;
+                    tile.IsFrozen = false;
                 }
             }
         }
@@ -278,17 +267,6 @@ namespace Microsoft.Phone.Controls
     {
         private static readonly DependencyProperty GestureListenerProperty = DependencyProperty.RegisterAttached("GestureListener", typeof(GestureListener), typeof(GestureService), null);
 
-        public static GestureListener GetGestureListener(DependencyObject obj)
-        {
-            GestureListener listener = (GestureListener)obj.GetValue(GestureListenerProperty);
-            if (listener == null)
-            {
-                listener = new GestureListener();
-                obj.SetValue(GestureListenerProperty, listener);
-            }
-            return listener;
-        }
-
         public static void SetGestureListener(DependencyObject obj, GestureListener value)
         {
             obj.SetValue(GestureListenerProperty, value);
@@ -305,7 +283,6 @@ namespace Microsoft.Phone.Controls
         internal Point Position { get; set; }
 
         public object OriginalSource { get; internal set; }
-        public bool Handled { get; set; }
 
         // The finger's position; the stand-in touches the centre of the element it starts on.
         public Point GetPosition(UIElement relativeTo)
@@ -327,7 +304,6 @@ namespace Microsoft.Phone.Controls
     public class DragCompletedGestureEventArgs : GestureEventArgs
     {
         public double HorizontalChange { get; internal set; }
-        public double VerticalChange { get; internal set; }
     }
 
     public class PinchStartedGestureEventArgs : GestureEventArgs
@@ -358,18 +334,10 @@ namespace Microsoft.Phone.Shell
 
     public sealed class ActivatedEventArgs : EventArgs
     {
-        public bool IsApplicationInstancePreserved { get; internal set; }
     }
 
     public sealed class DeactivatedEventArgs : EventArgs
     {
-    }
-
-    public static class SystemTray
-    {
-        public static void SetIsVisible(DependencyObject element, bool isVisible)
-        {
-        }
     }
 
     // Declared in App.xaml; raises the application's lifetime events as the host reports them.
@@ -409,7 +377,7 @@ namespace Microsoft.Phone.Shell
         {
             if (Activated != null)
             {
-                Activated(this, new ActivatedEventArgs { IsApplicationInstancePreserved = true });
+                Activated(this, new ActivatedEventArgs());
             }
         }
 
