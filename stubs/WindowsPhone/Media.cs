@@ -236,13 +236,6 @@ namespace System.Windows.Media.Animation
 
     public sealed class Storyboard : Timeline
     {
-        private readonly List<Timeline> children = new List<Timeline>();
-
-        public List<Timeline> Children
-        {
-            get { return children; }
-        }
-
         public void Begin()
         {
         }
