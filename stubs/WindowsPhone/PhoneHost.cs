@@ -123,11 +123,7 @@ namespace WindowsPhone
             Command(() =>
             {
                 FrameworkElement e = Innermost(Reachable(name, n));
-                return () =>
-                {
-                    e.RaiseRoutedEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs());
-                    e.RaiseRoutedEvent(UIElement.TapEvent, new System.Windows.Input.GestureEventArgs { Position = CentreOf(e) });
-                };
+                return () => Touch(e);
             });
         }
 
@@ -140,21 +136,17 @@ namespace WindowsPhone
             });
         }
 
-        // Buttons, check boxes and toggle switches.
+        // Buttons, check boxes and toggle switches: one touch on the control itself.
         public void Click(string name, int n = 1)
         {
             Command(() =>
             {
                 FrameworkElement e = Reachable(name, n);
-                if (e is ButtonBase)
+                if (!(e is ButtonBase || e is ToggleSwitch))
                 {
-                    return ((ButtonBase)e).PerformClick;
+                    throw new PhoneHostException(name + " is not a button, check box or switch.");
                 }
-                if (e is ToggleSwitch)
-                {
-                    return ((ToggleSwitch)e).PerformClick;
-                }
-                throw new PhoneHostException(name + " is not a button, check box or switch.");
+                return () => Touch(e);
             });
         }
 
@@ -197,14 +189,14 @@ namespace WindowsPhone
             });
         }
 
-        // A horizontal drag of dx pixels started on the element, through the GestureListener
+        // A horizontal drag of dx pixels started where a tap lands, through the GestureListener
         // that covers it.
         public void Swipe(string name, double dx)
         {
             Command(() =>
             {
-                FrameworkElement e = Reachable(name, 1);
-                FrameworkElement owner = ListenerOwner(e);
+                FrameworkElement e = Innermost(Reachable(name, 1));
+                FrameworkElement owner = ListenerOwner(e, name);
                 return () => GestureService.FindListener(owner).Drag(owner, e, dx);
             });
         }
@@ -213,8 +205,8 @@ namespace WindowsPhone
         {
             Command(() =>
             {
-                FrameworkElement e = Reachable(name, 1);
-                FrameworkElement owner = ListenerOwner(e);
+                FrameworkElement e = Innermost(Reachable(name, 1));
+                FrameworkElement owner = ListenerOwner(e, name);
                 return () => GestureService.FindListener(owner).Pinch(owner, e, ratio);
             });
         }
@@ -618,7 +610,7 @@ namespace WindowsPhone
             return top == null || element is Pivot ? element : Innermost(top);
         }
 
-        private static FrameworkElement ListenerOwner(FrameworkElement element)
+        private static FrameworkElement ListenerOwner(FrameworkElement element, string name)
         {
             for (UIElement e = element; e != null; e = e.VisualParent)
             {
@@ -627,12 +619,28 @@ namespace WindowsPhone
                     return (FrameworkElement)e;
                 }
             }
-            FrameworkElement inside = element.Descendants().FirstOrDefault(d => GestureService.FindListener(d) != null);
-            if (inside == null)
+            throw new PhoneHostException("No gesture listener covers " + name + ".");
+        }
+
+        // One finger's touch: pressed, the button, check box or switch it lands in clicks, then
+        // the tap bubbles up.
+        private static void Touch(FrameworkElement element)
+        {
+            element.RaiseRoutedEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs());
+            UIElement button = element;
+            while (button != null && !(button is ButtonBase) && !(button is ToggleSwitch))
             {
-                throw new PhoneHostException("No gesture listener covers " + element.Name + ".");
+                button = button.VisualParent;
             }
-            return inside;
+            if (button is ButtonBase)
+            {
+                ((ButtonBase)button).PerformClick();
+            }
+            else if (button is ToggleSwitch)
+            {
+                ((ToggleSwitch)button).PerformClick();
+            }
+            element.RaiseRoutedEvent(UIElement.TapEvent, new System.Windows.Input.GestureEventArgs { Position = CentreOf(element) });
         }
 
         private static void Write(StringBuilder screen, FrameworkElement element, string indent)
