@@ -245,9 +245,9 @@ namespace MeiNvTu.Tests
             using (Phone phone = new Phone())
             {
                 phone.OpenViewer();
-                phone.Host.Pinch("image", 2);
+                phone.Host.Pinch("IMG", 2);
                 Assert.Contains("image [image]: 600x900 px, zoom 2 at (-243.3,-365)", phone.Screen);
-                phone.Host.Swipe("image", -100);
+                phone.Host.Swipe("IMG", -100);
                 Assert.Contains("zoom 2 at (-343.3,-365)", phone.Screen);
                 Assert.Contains("PicNoTB: 1/3", phone.Screen);
                 phone.Host.DoubleTap("IMG");
@@ -292,7 +292,7 @@ namespace MeiNvTu.Tests
             {
                 IsolatedStorageFile.GetUserStoreForApplication().CreateFile("281.jpg").Dispose();
                 phone.Host.Select("Pivot", 2);
-                phone.Host.Click("ClearCacheButton");
+                phone.Host.Tap("ClearCacheButton");
                 Assert.Contains("[MessageBox] 缓存已清除.", phone.Output.ToString());
                 Assert.False(IsolatedStorageFile.GetUserStoreForApplication().FileExists("281.jpg"));
                 phone.Host.Slide("AutoPlatIntervalSlider", 4.6);
@@ -356,7 +356,7 @@ namespace MeiNvTu.Tests
                 phone.Host.Select("Pivot", 2);
                 phone.Host.Click("CloseADButton");
                 Assert.Contains("CB [x] 已开启", phone.Screen);
-                phone.Host.Tap("BackButton");
+                phone.Host.Click("BackButton");
                 phone.Host.Back();
                 phone.Answers.Enqueue("ok");
                 phone.Host.Back();
