@@ -78,15 +78,16 @@ namespace MeiNvTu
         {
             MSNGrid.Children.Clear();
             AdControl msnAdControl = ADHelper.GetMSNADControl(Page);
-            // The MSN helper may return null, so it is checked. The AdDuplex and SmartMad results
-            // are added without a check.
+            // The MSN and SmartMad helpers return null before login data has arrived, so they are
+            // checked. The AdDuplex result is added without a check.
             if (msnAdControl != null) { MSNGrid.Children.Add(msnAdControl); msnAdControl.LoadAd(); }
 
             AddGrid.Children.Clear();
             AddGrid.Children.Add(ADHelper.GetAdduplexControl());
 
             SmartGrid.Children.Clear();
-            SmartGrid.Children.Add(ADHelper.GetSmartMadAD());
+            AdView smartAdView = ADHelper.GetSmartMadAD();
+            if (smartAdView != null) { SmartGrid.Children.Add(smartAdView); }
 
             NokiaGrid.Children.Clear();
             var nokiaAd = ADHelper.GetNokiaAd();

@@ -29,9 +29,15 @@ namespace MeiNvTu
         }
 
 
+        /// <summary>
+        /// Returns null until login data has arrived, as the MSN helper does.
+        /// </summary>
         public static AdView GetSmartMadAD()
         {
-
+            if (MainPage.LogOndata == null)
+            {
+                return null;
+            }
             AdView m_SmartADView = new AdView();
             // SmartID is expected as "x|id"; without a '|' this throws IndexOutOfRangeException.
             m_SmartADView.AdPositionID = MainPage.LogOndata.SmartID.Split('|')[1];
@@ -125,8 +131,9 @@ namespace MeiNvTu
 
         public static Nokia.Ads.Silverlight.AdControl GetNokiaAd()
         {
-            // An empty NokiaAppId turns the Nokia banner off, and the method returns null.
-            if (MainPage.LogOndata.NokiaAppId == "")
+            // Before login data has arrived, or with an empty NokiaAppId, there is no Nokia banner
+            // and the method returns null.
+            if (MainPage.LogOndata == null || MainPage.LogOndata.NokiaAppId == "")
             {
                 return null;
             }
