@@ -214,10 +214,9 @@ namespace MeiNvTu
 
 
                 PGB.Visibility = Visibility.Visible;
-                // Removing before adding keeps exactly one handler when Logon runs again. This
-                // uses the field, so Client must already have been created.
-                client.LogOnByVersionCompleted -= new EventHandler<LogOnByVersionCompletedEventArgs>(client_LogOnByVersionCompleted);
-                client.LogOnByVersionCompleted += new EventHandler<LogOnByVersionCompletedEventArgs>(client_LogOnByVersionCompleted);
+                // Removing before adding keeps exactly one handler when Logon runs again.
+                Client.LogOnByVersionCompleted -= new EventHandler<LogOnByVersionCompletedEventArgs>(client_LogOnByVersionCompleted);
+                Client.LogOnByVersionCompleted += new EventHandler<LogOnByVersionCompletedEventArgs>(client_LogOnByVersionCompleted);
                 // The property creates the client if needed, then the callback arrives on the UI
                 // thread.
                 Client.LogOnByVersionAsync(ISData.Cid, Utils.APPVERSION);
@@ -382,7 +381,10 @@ namespace MeiNvTu
             {
                 dataToSave += ";msg:" + msg;
             }
-            Client.LogOffAsync(ISData.Cid, App.AppBeginTime, DateTime.Now, dataToSave);
+            if (Client != null)
+            {
+                Client.LogOffAsync(ISData.Cid, App.AppBeginTime, DateTime.Now, dataToSave);
+            }
 
         }
 
