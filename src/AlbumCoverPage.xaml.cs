@@ -42,13 +42,11 @@ namespace MeiNvTu
 
         void AlbumCoverPage_Loaded(object sender, RoutedEventArgs e)
         {
-            // Runs before the Album null check below and outside the try, so a null Album throws
-            // here.
-            LikeButton.Content = MainPage.ISData.LikedAlbums.Contains(Album.Id) ? "取消收藏" : "收藏她!";
             try
             {
                 if (Album != null)
                 {
+                    LikeButton.Content = MainPage.ISData.LikedAlbums.Contains(Album.Id) ? "取消收藏" : "收藏她!";
                     // A relative cover URL is accepted as well as an absolute one.
                     Image.Source = new BitmapImage(new Uri(Utils.GetCoverUrl(Album), UriKind.RelativeOrAbsolute));
                     NoTB.Text = "No. " + Album.Id;
@@ -62,7 +60,7 @@ namespace MeiNvTu
             }
             catch (Exception ex)
             {
-                
+                MainPage.LogOff("Ex in AlbumCoverPage_Loaded(), ex.Message:" + ex.Message + "ex.InnerException:" + ex.InnerException + "ex.StackTrace:" + ex.StackTrace);
             }
             // The ad is built in its own try, so a failing ad SDK does not stop the album details
             // showing.
@@ -88,12 +86,16 @@ namespace MeiNvTu
             }
             catch (Exception ex)
             {
-                
+                MainPage.LogOff("Ex in Button_Click(), ex.Message:" + ex.Message + "ex.InnerException:" + ex.InnerException + "ex.StackTrace:" + ex.StackTrace);
             }
         }
 
         private void Button_Click_1(object sender, RoutedEventArgs e)
         {
+            if (Album == null)
+            {
+                return;
+            }
             // Unliking only changes local state. Only liking calls the server, so server like
             // counts never go down from here.
             if (MainPage.ISData.LikedAlbums.Contains(Album.Id))
