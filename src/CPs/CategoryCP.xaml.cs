@@ -55,5 +55,15 @@ namespace MeiNvTu.CPs
             // shown plus one.
             MainPage.Client.GetAlbumsByCategoryByVersionAsync(Category, CV.Datas.Count + 1, Utils.APPVERSION);
         }
+
+        protected override void OnNavigatedFrom(NavigationEventArgs e)
+        {
+            // Going back ends this page, so its handler comes off the shared client with it.
+            if (e.NavigationMode == NavigationMode.Back)
+            {
+                MainPage.Client.GetAlbumsByCategoryByVersionCompleted -= new EventHandler<GetAlbumsByCategoryByVersionCompletedEventArgs>(Client_GetAlbumsByCategoryByVersionCompleted);
+            }
+            base.OnNavigatedFrom(e);
+        }
     }
 }

@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Microsoft.Phone.Controls;
+using System.Windows.Navigation;
 using MeiNvTu.MVTWS;
 using MeiNvTu.UCs;
 
@@ -16,8 +17,8 @@ namespace MeiNvTu.CPs
         public MostLikedCP()
         {
             InitializeComponent();
-            // The handler goes on the shared client in every constructor and is never removed, so
-            // replies also reach earlier instances of this page.
+            // The handler goes on the shared client in every constructor and comes off when the
+            // page is left by Back, so replies reach only the instances still open.
             MainPage.Client.GetMostLikedAlbumsAndPicsByVersionCompleted += new EventHandler<GetMostLikedAlbumsAndPicsByVersionCompletedEventArgs>(Client_GetMostLikedAlbumsAndPicsByVersionCompleted);
             Loaded += new RoutedEventHandler(MostLikedCP_Loaded);
         }
@@ -49,6 +50,16 @@ namespace MeiNvTu.CPs
             // The next request starts at the count of items already held plus one, so the server's
             // numbering is 1-based.
             MainPage.Client.GetMostLikedAlbumsAndPicsByVersionAsync(CV.Datas.Count + 1, Utils.APPVERSION);//PagedButton后的真实数据
+        }
+
+        protected override void OnNavigatedFrom(NavigationEventArgs e)
+        {
+            // Going back ends this page, so its handler comes off the shared client with it.
+            if (e.NavigationMode == NavigationMode.Back)
+            {
+                MainPage.Client.GetMostLikedAlbumsAndPicsByVersionCompleted -= new EventHandler<GetMostLikedAlbumsAndPicsByVersionCompletedEventArgs>(Client_GetMostLikedAlbumsAndPicsByVersionCompleted);
+            }
+            base.OnNavigatedFrom(e);
         }
     }
 }

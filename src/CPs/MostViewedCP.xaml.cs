@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Microsoft.Phone.Controls;
+using System.Windows.Navigation;
 using MeiNvTu.MVTWS;
 using MeiNvTu.UCs;
 using System.Windows.Controls.Primitives;
@@ -17,8 +18,8 @@ namespace MeiNvTu.CPs
         public MostViewedCP()
         {
             InitializeComponent();
-            // Subscribed on the shared client and never removed, so each new instance adds another
-            // listener.
+            // Subscribed on the shared client until the page is left by Back, so each open instance
+            // adds one listener.
             MainPage.Client.GetMostViewedAlbumsAndPicsByVersionCompleted += new EventHandler<GetMostViewedAlbumsAndPicsByVersionCompletedEventArgs>(Client_GetMostViewedAlbumsAndPicsByVersionCompleted);
             Loaded += new RoutedEventHandler(MostLikedCP_Loaded);
         }
@@ -48,6 +49,16 @@ namespace MeiNvTu.CPs
             CV.IsLoading = true;
             // The offset is the number of items already loaded plus 1.
             MainPage.Client.GetMostViewedAlbumsAndPicsByVersionAsync(CV.Datas.Count + 1, Utils.APPVERSION);
+        }
+
+        protected override void OnNavigatedFrom(NavigationEventArgs e)
+        {
+            // Going back ends this page, so its handler comes off the shared client with it.
+            if (e.NavigationMode == NavigationMode.Back)
+            {
+                MainPage.Client.GetMostViewedAlbumsAndPicsByVersionCompleted -= new EventHandler<GetMostViewedAlbumsAndPicsByVersionCompletedEventArgs>(Client_GetMostViewedAlbumsAndPicsByVersionCompleted);
+            }
+            base.OnNavigatedFrom(e);
         }
     }
 }

@@ -1,5 +1,6 @@
 using MeiNvTu.MVTWS;
 using Microsoft.Phone.Controls;
+using System.Windows.Navigation;
 using System;
 using System.IO.IsolatedStorage;
 using System.Linq;
@@ -18,7 +19,8 @@ namespace MeiNvTu.CPs
             InitializeComponent();
             // The liked list is always fetched in full, so the More button is hidden.
             CV.MoreGridVisibility = Visibility.Collapsed;
-            // The handler is added to the shared static client, so every instance gets each reply.
+            // The handler is added to the shared static client, so every instance not yet left by
+            // Back gets each reply.
             MainPage.Client.GetAlbumsByIdsCompleted += new EventHandler<GetAlbumsByIdsCompletedEventArgs>(Client_GetAlbumsByIdsCompleted);
 
             Loaded += new RoutedEventHandler(NewestCP_Loaded);
@@ -57,6 +59,16 @@ namespace MeiNvTu.CPs
         private void CV_MoreClicked(object sender, EventArgs e)
         {
           
+        }
+
+        protected override void OnNavigatedFrom(NavigationEventArgs e)
+        {
+            // Going back ends this page, so its handler comes off the shared client with it.
+            if (e.NavigationMode == NavigationMode.Back)
+            {
+                MainPage.Client.GetAlbumsByIdsCompleted -= new EventHandler<GetAlbumsByIdsCompletedEventArgs>(Client_GetAlbumsByIdsCompleted);
+            }
+            base.OnNavigatedFrom(e);
         }
     }
 }

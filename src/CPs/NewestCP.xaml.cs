@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Microsoft.Phone.Controls;
+using System.Windows.Navigation;
 using MeiNvTu.MVTWS;
 
 namespace MeiNvTu.CPs
@@ -46,6 +47,16 @@ namespace MeiNvTu.CPs
             // The start index is one-based and continues after the items already shown. With 20
             // loaded, the next request starts at 21.
             MainPage.Client.GetNewestAlbumsAndPicsByVersionAsync(CV.Datas.Count + 1,Utils.APPVERSION) ;
+        }
+
+        protected override void OnNavigatedFrom(NavigationEventArgs e)
+        {
+            // Going back ends this page, so its handler comes off the shared client with it.
+            if (e.NavigationMode == NavigationMode.Back)
+            {
+                MainPage.Client.GetNewestAlbumsAndPicsByVersionCompleted -= new EventHandler<GetNewestAlbumsAndPicsByVersionCompletedEventArgs>(Client_GetNewestAlbumsAndPicsByVersionCompleted);
+            }
+            base.OnNavigatedFrom(e);
         }
     }
 }

@@ -1,5 +1,6 @@
 using MeiNvTu.MVTWS;
 using Microsoft.Phone.Controls;
+using System.Windows.Navigation;
 using System;
 using System.IO.IsolatedStorage;
 using System.Windows;
@@ -16,7 +17,7 @@ namespace MeiNvTu.CPs
             InitializeComponent();
 
             // The handler is added to the shared static client on each page construction, so a
-            // reply reaches every instance built so far.
+            // reply reaches every instance not yet left by Back.
             MainPage.Client.GetRecommandAlbumsAndPicsByVersionCompleted +=
                 new EventHandler<GetRecommandAlbumsAndPicsByVersionCompletedEventArgs>(Client_GetRecommandAlbumsAndPicsByVersionCompleted);
 
@@ -53,6 +54,16 @@ namespace MeiNvTu.CPs
                 }
                 
             }
+        }
+
+        protected override void OnNavigatedFrom(NavigationEventArgs e)
+        {
+            // Going back ends this page, so its handler comes off the shared client with it.
+            if (e.NavigationMode == NavigationMode.Back)
+            {
+                MainPage.Client.GetRecommandAlbumsAndPicsByVersionCompleted -= new EventHandler<GetRecommandAlbumsAndPicsByVersionCompletedEventArgs>(Client_GetRecommandAlbumsAndPicsByVersionCompleted);
+            }
+            base.OnNavigatedFrom(e);
         }
     }
 }

@@ -123,6 +123,8 @@ namespace MeiNvTu.Tests
                 phone.Host.Back();
                 Assert.Equal(20, Numbers(phone.Screen).Length);
                 Assert.Equal(2, Phone.Count(phone.Log, "GetNewestAlbumsAndPicsByVersion startIndex=1 "));
+                Assert.Equal(1, Handlers(phone, "GetNewestAlbumsAndPicsByVersionCompleted"));
+                Assert.Equal(0, Handlers(phone, "GetMostLikedAlbumsAndPicsByVersionCompleted"));
             }
         }
 
@@ -143,6 +145,9 @@ namespace MeiNvTu.Tests
                 phone.Host.Click("MoreButton");
                 Assert.Equal(11, Phone.Count(phone.Screen, "分类: 写真"));
                 Assert.Contains("GetAlbumsByCategoryByVersion c=写真 startIndex=11", phone.Log);
+                phone.Host.Back();
+                phone.Host.Tap("HubTile", 2);
+                Assert.Equal(1, Handlers(phone, "GetAlbumsByCategoryByVersionCompleted"));
             }
         }
 
@@ -460,6 +465,14 @@ namespace MeiNvTu.Tests
         private static string[] Numbers(string screen)
         {
             return Regex.Matches(screen, @"TextBlock: No\.(\d+)").Select(m => m.Groups[1].Value).ToArray();
+        }
+
+        // How many pages the app's shared client still hands one kind of reply to.
+        private static int Handlers(Phone phone, string completedEvent)
+        {
+            object client = phone.App("MainPage", "client");
+            Delegate handlers = (Delegate)client.GetType().GetField(completedEvent, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(client);
+            return handlers == null ? 0 : handlers.GetInvocationList().Length;
         }
 
         private static string StoredSettings()
