@@ -87,6 +87,12 @@ namespace MeiNvTu
         void ImageViewer_Loaded(object sender, RoutedEventArgs e)
         {
             Utils.cuPage = this;
+            // Unloaded stops the auto-play timer, so it starts again when the page comes back
+            // with auto-play on.
+            if (isAutoPlaying)
+            {
+                autoPlayTimer.Start();
+            }
             try
             {
                 string AlbumIdStr = "";
